@@ -417,15 +417,15 @@ namespace PassThePuzzle
                 return;
             }
 
-            // Left and Right change every selected score by one, and all rows are redrawn so the
-            // new values show.
+            // Left and Right change every selected score by one, and each row's Score column is
+            // set again so the new values show.
             foreach (scoreListItem item in listViewScores.SelectedItems)
                 switch (e.KeyCode)
                 {
                     case Keys.Left:
                     case Keys.Right:
                         item.Score.value += e.KeyCode == Keys.Left ? -1 : +1;
-                        listViewScores.RedrawItems(0, listViewScores.Items.Count - 1, false);
+                        item.SubItems[1].Text = item.Score.value.ToString();
                         e.Handled = true;
                         break;
 

@@ -78,6 +78,9 @@ namespace PassThePuzzle {
             dialog.Filter = "Settings file|*" + _settingsFileExtension;
             dialog.InitialDirectory = ".";
             if (dialog.ShowDialog() == DialogResult.OK) {
+                // Copies the form into _settings (saving the current settings file too), so the
+                // chosen file gets what the form shows.
+                writeSettingsToFile();
                 writeSettingsToFile(dialog.FileName.Substring(0, dialog.FileName.Length - _settingsFileExtension.Length));
             }
         }
