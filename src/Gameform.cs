@@ -215,6 +215,8 @@ namespace PassThePuzzle
             listViewSolutions.Visible = false;
             listViewScores.Visible = false;
             pictureBoxBoom.Visible = false;
+            if (pictureBoxBoom.Image != null)
+                pictureBoxBoom.Image.Dispose();
             pictureBoxBoom.Image = null;
 
             int solutionsCount = 0;
@@ -360,9 +362,10 @@ namespace PassThePuzzle
         {
             if (_fModChannel != null)
                 _fModChannel.setPaused(false);
-            // The remaining fuse is not kept across a pause. A new one is drawn, from 0 up to half
-            // the longest round time, so roundTimeMax 60 gives 0..29999 ms.
-            timerBomb.Interval = _rnd.Next(0, Math.Max(_settings.roundTimeMin, _settings.roundTimeMax) * 500);
+            // The remaining fuse is not kept across a pause. A new one is drawn, from 1 up to half
+            // the longest round time, so roundTimeMax 60 gives 1..29999 ms; a timer's Interval
+            // must be above 0.
+            timerBomb.Interval = _rnd.Next(1, Math.Max(_settings.roundTimeMin, _settings.roundTimeMax) * 500);
             timerBomb.Enabled = true;
             animationTimer.Enabled = true;
             _gameState = GameState.Playing;
@@ -377,7 +380,9 @@ namespace PassThePuzzle
             animationTimer.Enabled = false;
 
             // Compute dimensions
-            var textSize = Graphics.FromHwnd(Handle).MeasureString("Wg", fontMessage);
+            SizeF textSize;
+            using (var graphics = Graphics.FromHwnd(Handle))
+                textSize = graphics.MeasureString("Wg", fontMessage);
             int textHeight = (int) textSize.Height;
 
             pictureBoxBoom.Location = new Point(0, textHeight * 2);

@@ -67,6 +67,7 @@ namespace PassThePuzzle {
                 // becomes "party".
                 if (readSettingsFromFile(dialog.FileName.Substring(0, dialog.FileName.Length - _settingsFileExtension.Length))) {
                     setSettingsToForm();
+                    showLetterDistribution();
                     ShowScores();
                 }
             }
@@ -144,9 +145,10 @@ namespace PassThePuzzle {
             if (File.Exists(filepath)) {
                 try {
                     XmlSerializer serializer = new XmlSerializer(typeof(Settings));
-                    TextReader reader = new StreamReader(filepath);
-                    _settings = (Settings)serializer.Deserialize(reader);
-                    reader.Close();
+                    using (TextReader reader = new StreamReader(filepath)) {
+                        _settings = (Settings)serializer.Deserialize(reader);
+                        reader.Close();
+                    }
                     return true;
                 } catch (Exception excep) {
                     MessageBox.Show(excep.Message);

@@ -77,6 +77,25 @@ public class GameTests : FormTest
     }
 
     [Fact]
+    public void Unpause_DrawingTheShortestFuse_LetsItRunOutAtOnce()
+    {
+        Start();
+        Play("A");
+        PumpUntil(() => State == "Playing");
+        Press(Keys.Space);
+        Set(Game, "_rnd", new LowestDraw());
+
+        Press(Keys.Space);
+
+        PumpUntil(() => State == "Boom");
+    }
+
+    private class LowestDraw : Random
+    {
+        public override int Next(int minValue, int maxValue) => minValue;
+    }
+
+    [Fact]
     public void NoCategory_LeavesPuzzlesUnchecked_TheFuseEndsTheRound_AndSpaceOffersNothing()
     {
         WriteCategory("animals.ptp", "Cat");
