@@ -167,7 +167,7 @@ namespace PassThePuzzle
             this.Text = "Gameform";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.gameform_FormClosing);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gameform_KeyPress);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gameform_KeyDown);
             this.pnlMain.ResumeLayout(false);
             this.pnlMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxBoom)).EndInit();

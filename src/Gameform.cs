@@ -94,7 +94,7 @@ namespace PassThePuzzle
         /// left unhandled here reach the text box and the score list. These include Escape and
         /// Return while a name is being typed.
         /// </summary>
-        private void gameform_KeyPress(object sender, KeyEventArgs e)
+        private void gameform_KeyDown(object sender, KeyEventArgs e)
         {
             bool handled = false;
             switch (e.KeyCode)
