@@ -488,7 +488,7 @@ namespace PassThePuzzle
         {
             labelHeading.Text = Utils.Pluralise(_solutions.Length, "solution") + " found for \"" + _puzzle + "\"";
             listViewSolutions.Clear();
-            foreach (var sol in _solutions.ToArray())
+            foreach (var sol in _solutions)
                 listViewSolutions.Items.Add(sol);
             listViewSolutions.Visible = true;
             listViewSolutions.Focus();
@@ -669,7 +669,7 @@ namespace PassThePuzzle
             // The comparer does the ordering; Sorting only supplies the direction passed to it.
             listViewScores.ListViewItemSorter =
                 e.Column == 0
-                    ? (IComparer) new ScoreNameComparer(listViewScores.Sorting == SortOrder.Descending)
+                    ? new ScoreNameComparer(listViewScores.Sorting == SortOrder.Descending)
                     : new ScoreValueComparer(listViewScores.Sorting == SortOrder.Descending);
             listViewScores.Sort();
         }
@@ -701,10 +701,7 @@ namespace PassThePuzzle
             {
                 if (x is scoreListItem && y is scoreListItem)
                     if (_reversed)
-                    {
-                        var val = ((scoreListItem) y).Score.value;
-                        return val.CompareTo(((scoreListItem) x).Score.value);
-                    }
+                        return ((scoreListItem) y).Score.value.CompareTo(((scoreListItem) x).Score.value);
                     else
                         return ((scoreListItem) x).Score.value.CompareTo(((scoreListItem) y).Score.value);
                 return 0;

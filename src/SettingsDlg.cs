@@ -147,7 +147,6 @@ namespace PassThePuzzle {
                     XmlSerializer serializer = new XmlSerializer(typeof(Settings));
                     using (TextReader reader = new StreamReader(filepath)) {
                         _settings = (Settings)serializer.Deserialize(reader);
-                        reader.Close();
                     }
                     return true;
                 } catch (Exception excep) {
