@@ -247,10 +247,10 @@ namespace PassThePuzzle {
 
         private void showLetterDistribution() {
             Dictionary<char, int> freqs = new Dictionary<char, int>();
-            string uses = comboBoxLetters.Text;
+            string letters = comboBoxLetters.Text;
             string text = "";
-            for (int i = 0; i < uses.Length; i++) {
-                char c = uses[i];
+            for (int i = 0; i < letters.Length; i++) {
+                char c = letters[i];
                 // Duplicates are counted, so "AAB" gives A:2 and B:1.
                 freqs[c] = (freqs.ContainsKey(c) ? freqs[c] : 0) + 1;
             }
