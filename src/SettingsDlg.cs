@@ -67,7 +67,6 @@ namespace PassThePuzzle {
                 // becomes "party".
                 if (readSettingsFromFile(dialog.FileName.Substring(0, dialog.FileName.Length - _settingsFileExtension.Length))) {
                     setSettingsToForm();
-                    showLetterDistribution();
                     ShowScores();
                 }
             }
